@@ -7,7 +7,7 @@ namespace Source.DetaType.NumberEx
         /// <summary>
         /// A null string gives 0. Bad format or overflow also gives 0, so a 0 result is ambiguous.
         /// </summary>
-        public static Int32 ToInt32(string value)
+        public static Int32 ToInt32(this string value)
         {
             try
             {
@@ -24,7 +24,7 @@ namespace Source.DetaType.NumberEx
         /// <summary>
         /// Negative text such as "-1" overflows and yields 0.
         /// </summary>
-        public static uint ToUInt32(string value)
+        public static uint ToUInt32(this string value)
         {
             try
             {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using Source.MyComponent.PictureLog;
 using Source.MyComponent.PicturePreview;
-using Source.DetaType.DirectoryType;
 using Source.DetaType.DirectoryEx;
 using Source.MySystem.ScreenShot;
 

@@ -103,6 +103,7 @@ namespace Source.MyComponent.TrackbarNumUpDown
 
             // numericUpDown に値を反映する
             _numericUpDown.Value = _trackBar.Value;
+            _ValueNow = _trackBar.Value;
 
             _FlgEnabled_EventChanged = true;
             // EventChanged イベントがあれば
@@ -126,6 +127,7 @@ namespace Source.MyComponent.TrackbarNumUpDown
 
             // trackbar に値を反映する
             _trackBar.Value = (int)_numericUpDown.Value;
+            _ValueNow = (int)_numericUpDown.Value;
 
             _FlgEnabled_EventChanged = true;
             // EventChanged イベントがあれば

@@ -93,6 +93,8 @@ namespace Source.MyForm.FormMain
 
                var hResult = err.HResult;
             }
+            // Mono ではトレイアイコンが表示されたまま破棄するとプロセスが終わらないので、先に隠す
+            _TaskTray.Visible = false;
             Dispose();
             if (Application.MessageLoop)
             {
