@@ -36,6 +36,10 @@ namespace Program.Tests
             {
                 // 終了時と同じく、トレイアイコンを隠してから破棄する
                 Ref.Get<NotifyIcon>(Main, "_TaskTray").Visible = false;
+                foreach (string name in new[] { "_FormBackupLog", "_FormShotLog", "_FormShotButon", "_FormMix" })
+                {
+                    Ref.Get<Form>(Main, name).Dispose();
+                }
                 Main.Dispose();
             }
             Environment.CurrentDirectory = _OldDir;
@@ -63,6 +67,48 @@ namespace Program.Tests
         public static object Call(object target, string name, params object[] args)
         {
             return target.GetType().GetMethod(name, All).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// モーダルで開いたフォームに、表示されたところで操作をする（ユーザーの代わり）
+        /// </summary>
+        public static void WhenShown(Func<Form, bool> match, Action<Form> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (!form.Visible || !match(form)) { continue; }
+                    timer.Stop();
+                    timer.Dispose();
+                    act(form);
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        public static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in AllControls(c)) { yield return child; }
+            }
+        }
+
+        /// <summary>
+        /// 指定時間メッセージを処理する（タイマーを動かす）
+        /// </summary>
+        public static void Pump(int milliseconds)
+        {
+            var watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
         }
 
         /// <summary>
