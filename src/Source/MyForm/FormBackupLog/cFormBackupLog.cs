@@ -65,8 +65,8 @@ namespace Source.MyForm.FormBackupLog
                 // 実際にコントロールが持つ値をログとタイマーに反映する
                 _pictureLogPreview.StockMax = (uint)_nudStockMax.Value;
                 _timer.Interval = (int)(_nudInterval.Value * 1000);
+                // 使うならチェックの変更イベントでタイマーが動き出す
                 _cbUse.Checked = _Cash.BackupLogUse;
-                _timer.Enabled = _cbUse.Checked;
             }
         }
 
