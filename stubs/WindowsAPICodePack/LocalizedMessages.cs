@@ -7,8 +7,8 @@ namespace Microsoft.WindowsAPICodePack.Resources
         /// <summary>
         /// {0} コールバック、{1} 状態、{2} 間隔（ミリ秒）
         /// </summary>
-        internal const string RecoverySettingsFormatString = "delegate: {0}, state: {1}, ping: {2}";
-        internal const string DialogControlNameCannotBeEmpty = "Dialog control name cannot be empty or null.";
-        internal const string DialogControlsCannotBeRenamed = "Dialog controls cannot be renamed.";
+        internal const string RecoverySettingsFormatString = "復旧処理: {0} / 渡す状態: {1} / 確認の間隔: {2} ミリ秒";
+        internal const string DialogControlNameCannotBeEmpty = "コントロールの名前を空にはできません。";
+        internal const string DialogControlsCannotBeRenamed = "一度付けたコントロールの名前は変えられません。";
     }
 }

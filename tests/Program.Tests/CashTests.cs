@@ -3,6 +3,7 @@ using System.IO;
 using Source.DetaType.Range;
 using Source.MySystem.Cash;
 using Source.MySystem.ScreenShot;
+using Source.SystemParameters;
 using Xunit;
 
 namespace Program.Tests
@@ -15,7 +16,7 @@ namespace Program.Tests
             using (var env = new MainEnv(false))
             {
                 var cash = new cCash();
-                cash.Init("kansuku.cash");
+                cash.Init(cParameter.CashFileName);
                 cash.FlgShowInTaskber = false;
                 cash.ShotLogStockMax = 9;
                 cash.BackupLogUse = true;
@@ -30,7 +31,7 @@ namespace Program.Tests
                 Assert.True(cash.Write());
 
                 var back = new cCash();
-                Assert.True(back.Init("kansuku.cash"));
+                Assert.True(back.Init(cParameter.CashFileName));
 
                 Assert.False(back.FlgShowInTaskber);
                 Assert.Equal(9u, back.ShotLogStockMax);
@@ -50,10 +51,10 @@ namespace Program.Tests
         {
             using (var env = new MainEnv(false))
             {
-                File.WriteAllText("kansuku.cash", "FlgShowInTaskber:False\n\nShotLogStockMax:3\n");
+                File.WriteAllText(cParameter.CashFileName, "FlgShowInTaskber:False\n\nShotLogStockMax:3\n");
 
                 var cash = new cCash();
-                Assert.True(cash.Init("kansuku.cash"));
+                Assert.True(cash.Init(cParameter.CashFileName));
 
                 Assert.False(cash.FlgShowInTaskber);
                 Assert.Equal(3u, cash.ShotLogStockMax);

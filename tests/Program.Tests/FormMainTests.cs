@@ -9,6 +9,7 @@ using Source.MyForm.FormPresetRegist;
 using Source.MyForm.FormShotLog;
 using Source.MyForm.FormshotButton;
 using Source.MySystem.Cash;
+using Source.SystemParameters;
 using Xunit;
 
 namespace Program.Tests
@@ -78,6 +79,61 @@ namespace Program.Tests
                 {
                     Assert.Equal(new Size(1000, 600), image.Size);
                 }
+            }
+        }
+
+        [Fact]
+        public void ShotLogCopyLeavesTheClipboardAnImageOfItsOwn()
+        {
+            using (var env = new MainEnv())
+            {
+                var form = Ref.Get<cFormShotLog>(env.Main, "_FormShotLog");
+                Menu(env, "_cmsTaskTray_tsmiShotLog").PerformClick();
+                env.Main.TakeScreenShot();
+                ShotLogList(form).Items[0].Selected = true;
+
+                // コピーしたあと、ログデータの複製は破棄される
+                Ref.Get<ToolStripMenuItem>(form, "_cmsPreview_tsmiCopy").PerformClick();
+                Ref.Pump(500); // クリップボードの持ち主になるのはメッセージを処理したあと
+
+                // 別のプログラムが読みに来たときに、クリップボードの画像が渡される（Mono はここで画像を直列化する）
+                var info = new System.Diagnostics.ProcessStartInfo("timeout", "5 xclip -selection clipboard -t BITMAP -o")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true,
+                };
+                using (var xclip = System.Diagnostics.Process.Start(info))
+                {
+                    var read = xclip.StandardOutput.ReadToEndAsync();
+                    while (!xclip.HasExited) { Ref.Pump(10); }
+                    Assert.Equal(0, xclip.ExitCode);
+                    Assert.NotEmpty(read.Result);
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void SelectSaveDirectoryTakesTheChosenFolderOnOkOnly(bool ok)
+        {
+            using (var env = new MainEnv())
+            {
+                // フォルダ選択ダイアログで Personal を選び、OK か Cancel を押す
+                Ref.WhenShown(f => Ref.AllControls(f).Any(c => c.Text == "フォルダを選択してください"), dialog =>
+                {
+                    var tree = Ref.AllControls(dialog).OfType<TreeView>().Single();
+                    var node = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Personal");
+                    Point nodeAt = tree.PointToScreen(new Point(node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2));
+                    var button = Ref.AllControls(dialog).OfType<Button>().Single(b => b.Text == (ok ? "OK" : "Cancel"));
+                    Point buttonAt = button.PointToScreen(new Point(button.Width / 2, button.Height / 2));
+                    new System.Threading.Thread(() => Ref.Xdotool(
+                        $"mousemove {nodeAt.X} {nodeAt.Y} click 1 sleep 0.5 mousemove {buttonAt.X} {buttonAt.Y} click 1")).Start();
+                });
+                Menu(env, "_cmsTaskTray_tsmiSelectSaveDir").PerformClick();
+
+                string personal = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+                Assert.Equal(ok ? personal : env.Dir, Cash(env).NowPreset.SaveDirectory);
             }
         }
 
@@ -175,7 +231,7 @@ namespace Program.Tests
                 Assert.Equal(expected, Cash(env).NowPreset.Name);
                 Assert.Equal(ok ? "edited" : "Preset4", Cash(env).RegistPreset[cCash.ePresetID.e3].Name);
                 Assert.Equal(ok ? "edited" : "Preset4", Menu(env, "_cmsTaskTray_tsmiReadPreset").DropDownItems[3].Text);
-                Assert.Equal(ok, File.ReadAllText("kansuku.cash").Contains("Preset:edited"));
+                Assert.Equal(ok, File.ReadAllText(cParameter.CashFileName).Contains("Preset:edited"));
             }
         }
 
@@ -199,7 +255,7 @@ namespace Program.Tests
                 Assert.Equal(expected, Cash(env).RegistPreset[cCash.ePresetID.e1].Name);
                 Assert.Equal(expected, Menu(env, "_cmsTaskTray_tsmiReadPreset").DropDownItems[1].Text);
                 Assert.Equal(expected, Menu(env, "_cmsTaskTray_tsmiWritePreset").DropDownItems[1].Text);
-                Assert.Equal(ok, File.ReadAllText("kansuku.cash").Contains("Preset:renamed"));
+                Assert.Equal(ok, File.ReadAllText(cParameter.CashFileName).Contains("Preset:renamed"));
             }
         }
     }

@@ -15,7 +15,7 @@ namespace Program.Tests
     /// </summary>
     public sealed class MainEnv : IDisposable
     {
-        public readonly string Dir = Path.Combine(Path.GetTempPath(), "kansuku-test-" + Guid.NewGuid().ToString("N"));
+        public readonly string Dir = Path.Combine(Path.GetTempPath(), "program-test-" + Guid.NewGuid().ToString("N"));
         private readonly string _OldDir = Environment.CurrentDirectory;
         public cFormMain Main;
 

@@ -147,7 +147,7 @@ namespace Source.MyForm.FormBackupLog
             cPictureLog.cLogDeta logDeta = _pictureLogPreview.GetPreviewLogDeta();
             if (null == logDeta) { return; }
 
-            System.Windows.Forms.Clipboard.SetImage(logDeta.bitmap);
+            System.Windows.Forms.Clipboard.SetImage(new System.Drawing.Bitmap(logDeta.bitmap));
             logDeta.Dispose();
         }
 

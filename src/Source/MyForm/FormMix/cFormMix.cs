@@ -244,7 +244,7 @@ namespace Source.MyForm.FormMix
                 return;
             }
 
-            Clipboard.SetImage( this._PicturePreview.Image );
+            Clipboard.SetImage( new Bitmap( this._PicturePreview.Image ) );
 
             return;
         }

@@ -134,7 +134,7 @@ namespace Source.MyForm.FormShotLog
             if (null == logDeta) { return; }
 
             //クリップボードにコピー
-            System.Windows.Forms.Clipboard.SetImage(logDeta.bitmap);
+            System.Windows.Forms.Clipboard.SetImage(new System.Drawing.Bitmap(logDeta.bitmap));
             logDeta.Dispose();
         }
 
