@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -94,15 +96,16 @@ namespace Program.Tests
 
                 // コピーしたあと、ログデータの複製は破棄される
                 Ref.Get<ToolStripMenuItem>(form, "_cmsPreview_tsmiCopy").PerformClick();
-                Ref.Pump(500); // クリップボードの持ち主になるのはメッセージを処理したあと
+                // クリップボードの持ち主になるのは、メッセージを処理したあと
+                Ref.Pump(500);
 
                 // 別のプログラムが読みに来たときに、クリップボードの画像が渡される（Mono はここで画像を直列化する）
-                var info = new System.Diagnostics.ProcessStartInfo("timeout", "5 xclip -selection clipboard -t BITMAP -o")
+                var info = new ProcessStartInfo("timeout", "5 xclip -selection clipboard -t BITMAP -o")
                 {
                     UseShellExecute = false,
                     RedirectStandardOutput = true,
                 };
-                using (var xclip = System.Diagnostics.Process.Start(info))
+                using (var xclip = Process.Start(info))
                 {
                     var read = xclip.StandardOutput.ReadToEndAsync();
                     while (!xclip.HasExited) { Ref.Pump(10); }
@@ -132,7 +135,7 @@ namespace Program.Tests
                 });
                 Menu(env, "_cmsTaskTray_tsmiSelectSaveDir").PerformClick();
 
-                string personal = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+                string personal = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 Assert.Equal(ok ? personal : env.Dir, Cash(env).NowPreset.SaveDirectory);
             }
         }
