@@ -62,6 +62,8 @@ namespace Program.Tests
                 Assert.Equal(10 * 1000, cash.BackupLogInterval);
                 Assert.Equal("デフォルト", cash.NowPreset.Name);
                 Assert.Equal("Preset6", cash.RegistPreset[cCash.ePresetID.e5].Name);
+                // 読み取りに失敗しても、ファイルは閉じられていて書き込める
+                Assert.True(cash.Write());
             }
         }
 

@@ -1,13 +1,18 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.WindowsAPICodePack.ApplicationServices;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using Source.MyComponent.ColorTrackBar;
+using Source.MyComponent.PicturePreview;
+using Source.MyComponent.PresetRegist;
 using Source.MyComponent.SelectedPanel;
 using Source.MyComponent.SelectedPanelItem;
 using Source.MyComponent.SystemInput;
+using Source.MyComponent.TrackbarNumUpDown;
+using Source.MySystem.Cash;
 using Source.MySystem.KeyStatus;
 using Xunit;
 
@@ -63,6 +68,48 @@ namespace Program.Tests
             var red = Ref.Get<Control>(bar, "_tnudRed");
             Ref.Call(red, "Event_MouseDown_trackBar", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 5, 0));
             Assert.Equal(Color.FromArgb(10, 0, 30, 40), bar.GetColor());
+
+            // コードから変えた上限と値は、バーと数値ボックスにも効く
+            var green = (cTrackbarNumUpDown)Ref.Get<Control>(bar, "_tnudGreen");
+            var greenBox = Ref.Get<NumericUpDown>(green, "_numericUpDown");
+            green._ValueNow = 80;
+            Assert.Equal(80, greenBox.Value);
+            green._ValueMax = 100;
+            int right = Ref.Get<TrackBar>(green, "_trackBar").Width - 10;
+            Ref.Call(green, "Event_MouseDown_trackBar", null, new MouseEventArgs(MouseButtons.Left, 1, right, 5, 0));
+            Assert.Equal(100, greenBox.Value);
+            Assert.Equal(Color.FromArgb(10, 0, 100, 40), bar.GetColor());
+        }
+
+        [Fact]
+        public void PresetRegistResetShowsTheKeptPresetsAndTakesLaterEdits()
+        {
+            var cash = new cCash();
+            var editor = new cPresetRegist();
+            editor.Init(cash.RegistPreset);
+            var list = Ref.Get<ComboBox>(editor, "_cbSelectRegist");
+            var name = Ref.Get<TextBox>(Ref.Get<Control>(editor, "_presetcompRegist"), "_tbName");
+            list.SelectedIndex = 1;
+            name.Text = "discarded";
+
+            editor.ResetPreset();
+            Assert.Equal("Preset2", list.Items[1]);
+            Assert.Equal("Preset2", name.Text);
+
+            name.Text = "kept";
+            Assert.Equal("kept", editor.GetRegistPreset()[cCash.ePresetID.e1].Name);
+        }
+
+        [Fact]
+        public void PicturePreviewStartsNoDragWhenItsFileCannotBeWritten()
+        {
+            using (var bitmap = new Bitmap(4, 4))
+            {
+                string missing = Path.Combine(Path.GetTempPath(), "program-test-" + Guid.NewGuid().ToString("N"), "drag.png");
+                var preview = new cPicturePreview { Image = bitmap, _FileNameDandD = missing };
+                Ref.Call(preview, "Event_MouseDown", preview, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
+                Assert.False(File.Exists(missing));
+            }
         }
 
         [Fact]

@@ -65,22 +65,31 @@ namespace Program.Tests
                 Assert.Equal(new Size(1000, 600), preview.Image.Size);
 
                 // 名前を付けて保存: ダイアログの上でファイル名を打ち込み、Enter で保存する
-                string path = Path.Combine(env.Dir, "named.png");
-                Ref.WhenShown(f => f.Text == "保存先を選択してください", dialog =>
+                void SaveAs(string target)
                 {
-                    Point center = dialog.PointToScreen(new Point(dialog.ClientSize.Width / 2, dialog.ClientSize.Height / 2));
-                    new System.Threading.Thread(() =>
+                    Ref.WhenShown(f => f.Text == "保存先を選択してください", dialog =>
                     {
-                        Ref.Xdotool($"mousemove {center.X} {center.Y} sleep 0.5 key ctrl+a type --delay 10 {path}");
-                        Ref.Xdotool("key Return");
-                    }).Start();
-                });
-                Ref.Get<ToolStripMenuItem>(form, "_cmsPreview_tsmiSaveNamed").PerformClick();
-
+                        Point center = dialog.PointToScreen(new Point(dialog.ClientSize.Width / 2, dialog.ClientSize.Height / 2));
+                        new System.Threading.Thread(() =>
+                        {
+                            Ref.Xdotool($"mousemove {center.X} {center.Y} sleep 0.5 key ctrl+a type --delay 10 {target}");
+                            Ref.Xdotool("key Return");
+                        }).Start();
+                    });
+                    Ref.Get<ToolStripMenuItem>(form, "_cmsPreview_tsmiSaveNamed").PerformClick();
+                }
+                string path = Path.Combine(env.Dir, "named.png");
+                SaveAs(path);
                 using (var image = Image.FromFile(path))
                 {
                     Assert.Equal(new Size(1000, 600), image.Size);
                 }
+
+                // 書き込めない場所を選ぶと、保存の失敗が知らされる
+                bool told = false;
+                Ref.WhenShown(f => f.GetType().Name == "MessageBoxForm", box => { told = true; box.Close(); });
+                SaveAs("/proc/named.png");
+                Assert.True(told);
             }
         }
 

@@ -12,6 +12,7 @@ using Source.MyForm.FormBackupLog;
 using Source.MyForm.FormCaptcha;
 using Source.MyForm.FormMix;
 using Source.MySystem.Cash;
+using Source.MySystem.ScreenShot;
 using Xunit;
 
 namespace Program.Tests
@@ -99,8 +100,19 @@ namespace Program.Tests
                 Assert.Equal(new Point(1000, 804), cash.NowPreset.Range.RightButtom);
                 Assert.Equal(env.Dir, cash.NowPreset.SaveDirectory);
 
-                // 3x2 の枠を撮影で順に埋める
-                Ref.Get<NumericUpDown>(form, "_nudFrameNumY").Value = 2;
+                // 枠の数をキーボードで打ち込み、3x2 の枠を撮影で順に埋める
+                var numY = Ref.Get<NumericUpDown>(form, "_nudFrameNumY");
+                Point at = numY.PointToScreen(new Point(numY.Width / 4, numY.Height / 2));
+                // キーはプログラムと同じメッセージループで処理させる
+                var loop = new ApplicationContext();
+                new System.Threading.Thread(() =>
+                {
+                    Ref.Xdotool($"mousemove {at.X} {at.Y} click 1 sleep 0.3 key ctrl+a sleep 0.3");
+                    Ref.Xdotool("type 2");
+                    Ref.Xdotool("sleep 0.3 key Tab sleep 0.3");
+                    form.BeginInvoke((System.Action)loop.ExitThread);
+                }).Start();
+                Application.Run(loop);
                 var mix = Ref.Get<cSelectMix>(form, "_SelectMix");
                 var cells = Ref.Get<PictureBox[,]>(mix, "_AryPicBox");
                 for (int i = 0; i < 6; i++)
@@ -111,12 +123,15 @@ namespace Program.Tests
                 }
                 Assert.Equal(new Size(300, 160), Ref.Get<cPicturePreview>(form, "_PicturePreview").Image.Size);
 
+                // 保存はファイル名と同じ形式で
+                cash.NowPreset.Format = cScreenShot.eFormat.jpeg;
                 Ref.Get<Button>(form, "_btnSave").PerformClick();
-                string[] files = Directory.GetFiles(folder);
+                string[] files = Directory.GetFiles(folder, "*.jpeg");
                 Assert.Single(files);
                 using (var image = Image.FromFile(files[0]))
                 {
                     Assert.Equal(new Size(300, 160), image.Size);
+                    Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg.Guid, image.RawFormat.Guid);
                 }
             }
         }

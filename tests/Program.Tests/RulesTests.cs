@@ -37,6 +37,8 @@ namespace Program.Tests
             Assert.Equal("[bc]", "a[bc]d".SubstringEx('[', true, ']', true));
             Assert.Equal("12", " Left:12,Top:34".SubstringEx(':', false, ',', false));
             Assert.Equal("", "a[bc".SubstringEx('[', true, ']', true));
+            // 終わりの印が始まりの印のすぐ後ろにあるときは、中身は空
+            Assert.Equal("", "a[]b]".SubstringEx('[', false, ']', false));
         }
 
         [Fact]
@@ -88,6 +90,12 @@ namespace Program.Tests
                 Assert.Equal(new Point(1, 1), Selected());
                 mix.SelectedNext(cSelectMix.eDirection.Left);
                 mix.SelectedNext(cSelectMix.eDirection.Left);
+                Assert.Equal(new Point(2, 1), Selected());
+
+                // 全部埋まると選択がなくなり、そのあとは上から空きを探す
+                while (Selected() != new Point(-1, -1)) { mix.AddBitmap(bitmap, true); }
+                cells[1, 2].Image = null;
+                mix.SelectedNext();
                 Assert.Equal(new Point(2, 1), Selected());
             }
         }

@@ -78,11 +78,14 @@ namespace Source.SystemParameters
             //ダイアログを　表示して保存先を選択させる
             if (DialogResult.OK != sfDialog.ShowDialog()) {
                 // An empty string means the user cancelled, and callers test for "".
+                sfDialog.Dispose();
                 return "";
             }
 
             //選択したドレクトリを返す
-            return sfDialog.FileName;
+            string filePath = sfDialog.FileName;
+            sfDialog.Dispose();
+            return filePath;
         }
 
         //フォルダ選択ダイアログの作成

@@ -58,10 +58,10 @@ namespace Source.DetaType.StringEx
             int rt;
             try
             {
-                // The search starts at index 1, so a leading valueTop kept by coverTop is never
-                // taken as the end mark. Example: "a[bc]d" with '[' true and ']' true gives
-                // "[bc]".
-                rt = tmp.IndexOf(valueNext, 1);
+                // When coverTop keeps valueTop at index 0, the search starts at index 1, so it is
+                // never taken as the end mark. Example: "a[bc]d" with '[' true and ']' true gives
+                // "[bc]". Otherwise an end mark right after valueTop gives "".
+                rt = tmp.IndexOf(valueNext, coverTop ? 1 : 0);
                 if(-1 == rt) { return ""; }
             }
             catch(Exception e)

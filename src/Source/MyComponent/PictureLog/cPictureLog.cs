@@ -134,6 +134,11 @@ namespace Source.MyComponent.PictureLog
             {
                 components.Dispose();
             }
+            // ログの画像も破棄する
+            if (disposing)
+            {
+                foreach (var v in _AryLogDeta) { if (v != null) v.Dispose(); }
+            }
             base.Dispose(disposing);
         }
 
@@ -219,7 +224,11 @@ namespace Source.MyComponent.PictureLog
                 // 0.
                 LogClear();
                 _Index = 0;
-                // The old array is replaced without disposing its bitmaps.
+                // The old array's bitmaps are disposed before it is replaced.
+                if (_AryLogDeta != null)
+                {
+                    foreach (var v in _AryLogDeta) { if (v != null) v.Dispose(); }
+                }
                 _AryLogDeta = new cLogDeta[_StockMax];
             }
         }

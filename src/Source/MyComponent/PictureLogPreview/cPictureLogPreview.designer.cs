@@ -18,6 +18,11 @@ namespace Source.MyComponent.PictureLogPreview
                 components.Dispose();
             }
             base.Dispose(disposing);
+            // プレビュー中のログデータの複製も破棄する
+            if (disposing && previewLogDeta != null)
+            {
+                previewLogDeta.Dispose();
+            }
         }
 
         #region コンポーネント デザイナーで生成されたコード

@@ -122,13 +122,13 @@ namespace Source.MyComponent.PicturePreview
             // ファイルを出力
             try
             {
-                // A failed save is ignored; FromFile below then reads whatever file is already at
-                // that path, or throws if there is none.
                 Image.Save(_FileNameDandD);
             }
             catch(Exception ec)
             {
+                // 出力できなかったら、ドラッグアンドドロップは始めない
                 var n = ec.HResult;
+                return;
             }
             // 画像を取得
             Image tmpImage = Image.FromFile(_FileNameDandD);

@@ -63,8 +63,10 @@ namespace Source.MyComponent.PresetRegist
 
         public void ResetPreset()
         {
-            // Only the working copy is replaced; the list and the editor are not reloaded here.
+            // The working copy is replaced, and the list and the editor are reloaded from it.
             _RegistPresetTmp = _RegistPresetClone.Clone();
+            UpdateCombboxList();
+            SetPresetComp();
         }
 
         /// <summary>

@@ -102,9 +102,9 @@ namespace Source.MyComponent.RangeUpDown
         /// </summary>
         private void SetValueRange_FromValue()
         {
-            // X1 runs from the mix Left to X2-1, and X2 from X1+1 to the mix Width. Example: Left
-            // 0, Width 1920, X1 100, X2 500 gives X1 0..499 and X2 101..1920. Y follows the same
-            // rule with Top and Height.
+            // X1 runs from the mix Left to X2-1, and X2 from X1+1 to the mix Right. Example: Left
+            // 0, Right 1920, X1 100, X2 500 gives X1 0..499 and X2 101..1920. Y follows the same
+            // rule with Top and Buttom.
             var XYMixSize = cScreen.GetMixSize();
             decimal Tmp;
 
@@ -121,14 +121,14 @@ namespace Source.MyComponent.RangeUpDown
             _nudY1.Maximum = Tmp;
 
             Tmp  = _nudX1.Value + 1 ;
-            if ( XYMixSize.Width < Tmp) { Tmp = XYMixSize.Width ; }
+            if ( XYMixSize.Right < Tmp) { Tmp = XYMixSize.Right ; }
             _nudX2.Minimum = Tmp ;
-            _nudX2.Maximum = XYMixSize.Width;
+            _nudX2.Maximum = XYMixSize.Right;
 
             Tmp  = _nudY1.Value + 1 ;
-            if (XYMixSize.Height < Tmp) { Tmp = XYMixSize.Height; }
+            if (XYMixSize.Buttom < Tmp) { Tmp = XYMixSize.Buttom; }
             _nudY2.Minimum = Tmp;
-            _nudY2.Maximum = XYMixSize.Height;
+            _nudY2.Maximum = XYMixSize.Buttom;
         }
     }
 }

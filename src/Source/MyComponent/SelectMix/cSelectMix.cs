@@ -103,14 +103,15 @@ namespace Source.MyComponent.SelectMix
             // コントロールから外し、Imageを削除する。
             if (this._AryPicBox != null)
             {
-                // Old boxes are removed and their images disposed, since each holds a clone made
-                // by AddBitmap.
+                // Old boxes are removed and disposed with their images, since each holds a clone
+                // made by AddBitmap.
                 foreach(var my in this._AryPicBox)
                 {
                     if (my == null) continue;
 
                     this.Controls.Remove(my);
                     if (my.Image != null) my.Image.Dispose();
+                    my.Dispose();
                 }
             }
 
@@ -215,8 +216,8 @@ namespace Source.MyComponent.SelectMix
             // (-1,-1), which clears the selection so AddBitmap does nothing.
             Point p = new Point(-1, -1);
 
-            // 現在地から、右方向を見て、次の場所を割り出す。
-            for (int i = this.SelectedIndex.X + 1; i < this._ItemNumX; i++)
+            // 現在地から、右方向を見て、次の場所を割り出す。（選択がなければ、上から探す）
+            for (int i = this.SelectedIndex.X + 1; 0 <= this.SelectedIndex.Y && i < this._ItemNumX; i++)
             {
                 if (this._AryPicBox[this.SelectedIndex.Y, i].Image == null)
                 {

@@ -33,6 +33,9 @@ namespace Source.MyComponent.TrackbarNumUpDown
                 if (value < 0) return;
 
                 __ValueMin = value;
+                // トラックバーと数値ボックスの範囲にも反映する
+                _trackBar.Minimum = value;
+                _numericUpDown.Minimum = value;
             }
         } int __ValueMin = 0;
 
@@ -49,6 +52,9 @@ namespace Source.MyComponent.TrackbarNumUpDown
                 if (this._ValueMin >= value) return;
 
                 __ValueMax = value;
+                // トラックバーと数値ボックスの範囲にも反映する
+                _trackBar.Maximum = value;
+                _numericUpDown.Maximum = value;
             }
         } int __ValueMax = int.MaxValue;
 
@@ -66,6 +72,13 @@ namespace Source.MyComponent.TrackbarNumUpDown
                 else if (this._ValueMax < value) value = this._ValueMax;
 
                 __ValueNow = value;
+
+                // トラックバーと数値ボックスにも反映する（コントロールからの反映中は、そのまま戻る）
+                if (!_FlgEnabled_EventChanged) return;
+                _FlgEnabled_EventChanged = false;
+                _trackBar.Value = value;
+                _numericUpDown.Value = value;
+                _FlgEnabled_EventChanged = true;
             }
         } int __ValueNow = 0;
         #endregion

@@ -133,7 +133,8 @@ namespace Source.MyForm.FormBackupLog
                 }
                 catch (Exception ex)
                 {
-                    int code = ex.HResult;
+                    //保存失敗を知らせる
+                    MessageBox.Show("保存に失敗しました。\r" + ex.Message);
                 }
             }
             logDeta.Dispose();
@@ -147,8 +148,14 @@ namespace Source.MyForm.FormBackupLog
             cPictureLog.cLogDeta logDeta = _pictureLogPreview.GetPreviewLogDeta();
             if (null == logDeta) { return; }
 
-            System.Windows.Forms.Clipboard.SetImage(new System.Drawing.Bitmap(logDeta.bitmap));
-            logDeta.Dispose();
+            try
+            {
+                System.Windows.Forms.Clipboard.SetImage(new System.Drawing.Bitmap(logDeta.bitmap));
+            }
+            finally
+            {
+                logDeta.Dispose();
+            }
         }
 
         #endregion

@@ -107,9 +107,9 @@ namespace Source.MyForm.FormMix
         /// <returns></returns>
         protected override bool ProcessCmdKey( ref Message msg, Keys keyData )
         {
-            // While hidden, the key goes through normal processing. While shown, every command key
-            // is reported as handled, so the arrow keys move the grid selection instead of moving
-            // focus between controls.
+            // While hidden, the key goes through normal processing. While shown, the arrow keys are
+            // reported as handled, so they move the grid selection instead of moving focus between
+            // controls. Other keys go through normal processing.
             if ( this.ShowInTaskbar == false )
             {
                 return false;
@@ -121,6 +121,7 @@ namespace Source.MyForm.FormMix
                 case Keys.Right: this._SelectMix.SelectedNext( cSelectMix.eDirection.Right ); break;
                 case Keys.Up:    this._SelectMix.SelectedNext( cSelectMix.eDirection.Top ); break;
                 case Keys.Down:  this._SelectMix.SelectedNext( cSelectMix.eDirection.Down ); break;
+                default:         return base.ProcessCmdKey( ref msg, keyData );
             }
 
             //後の処理は行わせない
@@ -225,8 +226,8 @@ namespace Source.MyForm.FormMix
             }
             catch ( Exception err )
             {
-                //保存失敗
-                System.Diagnostics.Debug.WriteLine( err.HResult );
+                //保存失敗を知らせる
+                MessageBox.Show( "保存に失敗しました。\r" + err.Message );
             }
 
             return;
@@ -341,16 +342,15 @@ namespace Source.MyForm.FormMix
             //ファイルパスを取得
             string filepath = cScreenShot.Conect_FilePath( this._SelectDirectory.SelectDirectory, filename, this._Cash.NowPreset.Format );
 
-            //ファイルパスからファイル保存
+            //ファイルパスからファイル保存（ファイル名と同じ形式で）
             try
             {
-                // A failed save is only written to the debug output, and the user sees nothing.
-                this._PicturePreview.Image.Save( filepath );
+                this._PicturePreview.Image.Save( filepath, cScreenShot.Get_ImageFormat( this._Cash.NowPreset.Format ) );
             }
             catch ( Exception err )
             {
-                //保存失敗
-                System.Diagnostics.Debug.WriteLine( err.HResult );
+                //保存失敗を知らせる
+                MessageBox.Show( "保存に失敗しました。\r" + err.Message );
             }
 
             return;

@@ -119,7 +119,8 @@ namespace Source.MyForm.FormShotLog
             }
             catch (Exception ex)
             {
-                int code = ex.HResult;
+                //保存失敗を知らせる
+                MessageBox.Show("保存に失敗しました。\r" + ex.Message);
             }
             logDeta.Dispose();
         }
@@ -133,9 +134,15 @@ namespace Source.MyForm.FormShotLog
             cPictureLog.cLogDeta logDeta = _pictureLogPreview.GetPreviewLogDeta();
             if (null == logDeta) { return; }
 
-            //クリップボードにコピー
-            System.Windows.Forms.Clipboard.SetImage(new System.Drawing.Bitmap(logDeta.bitmap));
-            logDeta.Dispose();
+            //クリップボードにコピー（失敗しても、ログデータの複製は破棄する）
+            try
+            {
+                System.Windows.Forms.Clipboard.SetImage(new System.Drawing.Bitmap(logDeta.bitmap));
+            }
+            finally
+            {
+                logDeta.Dispose();
+            }
         }
 
         //画像のダブルクリックからコピーする

@@ -96,68 +96,74 @@ namespace Source.MySystem.Cash
                 return false;
             }
 
-            //一字抜かすのも気持ち悪いので、めんどくさくてもちゃんと記載しておく
-            string strBuffer = "";
-
-            //アプリケーションのタスクトレイの表示
-            strBuffer = sr.ReadLine();                                                 //[FlgShowInTaskber:true]
-            // The text is compared with "True", exactly as bool.ToString writes it. Any other
-            // text, including "true", gives false.
-            if ("True" == strBuffer.SubstringEx(':', false))                           //true
+            // 途中で読み取りに失敗しても、ファイルは必ず閉じる
+            try
             {
-                _FlgShowInTaskber = true;
-            }
-            else
-            {
-                _FlgShowInTaskber = false;
-            }
+                //一字抜かすのも気持ち悪いので、めんどくさくてもちゃんと記載しておく
+                string strBuffer = "";
 
-            //スクショログ情報
-            strBuffer = sr.ReadLine();                                                 //空白
-            // Skips the blank line that Write emits after each group. Each blank WriteLine in
-            // Write needs a matching read here.
-            strBuffer = sr.ReadLine();                                                 //[ShotLogStockMax:0~100]
-            _ShotLogStockMax = strBuffer.SubstringEx(':', false).ToUInt32();           //100
+                //アプリケーションのタスクトレイの表示
+                strBuffer = sr.ReadLine();                                                 //[FlgShowInTaskber:true]
+                // The text is compared with "True", exactly as bool.ToString writes it. Any other
+                // text, including "true", gives false.
+                if ("True" == strBuffer.SubstringEx(':', false))                           //true
+                {
+                    _FlgShowInTaskber = true;
+                }
+                else
+                {
+                    _FlgShowInTaskber = false;
+                }
 
-            //能動ログ情報
-            strBuffer = sr.ReadLine();                                                 //空白
-            strBuffer = sr.ReadLine();                                                 //[BackupLogUse:true]
-            if ("True" == strBuffer.SubstringEx(':', false)) 
-            {
-                _BackupLogUse = true;
-            }
-            else
-            {
-                _BackupLogUse = false;
-            }
+                //スクショログ情報
+                strBuffer = sr.ReadLine();                                                 //空白
+                // Skips the blank line that Write emits after each group. Each blank WriteLine in
+                // Write needs a matching read here.
+                strBuffer = sr.ReadLine();                                                 //[ShotLogStockMax:0~100]
+                _ShotLogStockMax = strBuffer.SubstringEx(':', false).ToUInt32();           //100
 
-            strBuffer = sr.ReadLine();                                                 //[BackupLogStockMax:0~100]
-            _BackupLogStockMax = strBuffer.SubstringEx(':', false).ToUInt32();         //100
+                //能動ログ情報
+                strBuffer = sr.ReadLine();                                                 //空白
+                strBuffer = sr.ReadLine();                                                 //[BackupLogUse:true]
+                if ("True" == strBuffer.SubstringEx(':', false)) 
+                {
+                    _BackupLogUse = true;
+                }
+                else
+                {
+                    _BackupLogUse = false;
+                }
 
-            strBuffer = sr.ReadLine();                                                 //[BackupLogInterval:0~10000]
-            _BackupLogInterval = strBuffer.SubstringEx(':', false).ToInt32();          //10000
+                strBuffer = sr.ReadLine();                                                 //[BackupLogStockMax:0~100]
+                _BackupLogStockMax = strBuffer.SubstringEx(':', false).ToUInt32();         //100
 
-            //空白
-            strBuffer = sr.ReadLine();
+                strBuffer = sr.ReadLine();                                                 //[BackupLogInterval:0~10000]
+                _BackupLogInterval = strBuffer.SubstringEx(':', false).ToInt32();          //10000
 
-            //現在のプリセット
-            ReadPreset(sr, _NowPreset);
-
-            //空白
-            strBuffer = sr.ReadLine();
-
-            //登録したプリセット
-            foreach(ePresetID id in Enum.GetValues(typeof(ePresetID)))
-            {
-                //ディッショナリが参照型なので書き換え可能
-                ReadPreset(sr, _RegistPreset[id]);
-
-                //空改行
+                //空白
                 strBuffer = sr.ReadLine();
-            }
 
-           //読み込みの終了
-            sr.Close();
+                //現在のプリセット
+                ReadPreset(sr, _NowPreset);
+
+                //空白
+                strBuffer = sr.ReadLine();
+
+                //登録したプリセット
+                foreach(ePresetID id in Enum.GetValues(typeof(ePresetID)))
+                {
+                    //ディッショナリが参照型なので書き換え可能
+                    ReadPreset(sr, _RegistPreset[id]);
+
+                    //空改行
+                    strBuffer = sr.ReadLine();
+                }
+            }
+            finally
+            {
+                //読み込みの終了
+                sr.Close();
+            }
 
             //エラーなく終了したら
             return true;

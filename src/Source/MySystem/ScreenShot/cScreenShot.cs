@@ -43,6 +43,7 @@ namespace Source.MySystem.ScreenShot
             catch (Exception e){
                 int code = e.HResult;
                 graphics.Dispose();
+                bitmap.Dispose();
                 // Null signals a failed capture, and TakeAndSave checks for it.
                 return null;
             }
