@@ -103,9 +103,10 @@ namespace Program.Tests
         [Fact]
         public void PicturePreviewStartsNoDragWhenItsFileCannotBeWritten()
         {
+            using (var env = new MainEnv(false))
             using (var bitmap = new Bitmap(4, 4))
             {
-                string missing = Path.Combine(Path.GetTempPath(), "program-test-" + Guid.NewGuid().ToString("N"), "drag.png");
+                string missing = Path.Combine(env.Dir, "missing", "drag.png");
                 var preview = new cPicturePreview { Image = bitmap, _FileNameDandD = missing };
                 Ref.Call(preview, "Event_MouseDown", preview, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
                 Assert.False(File.Exists(missing));
