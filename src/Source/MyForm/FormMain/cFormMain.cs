@@ -43,7 +43,7 @@ namespace Source.MyForm.FormMain
             #region
 
             _Cash       = new cCash();
-            _Cash.Init(@"kansuku.cash");
+            _Cash.Init(cParameter.CashFileName);
 
             _FormBackupLog          = new cFormBackupLog();
             _FormBackupLog.Init(_Cash);
