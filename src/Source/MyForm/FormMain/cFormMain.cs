@@ -367,8 +367,8 @@ namespace Source.MyForm.FormMain
 
         private void Event_Click_TaskTray_ShowShotBtn(object sender , EventArgs e)
         {
-            bool falg = this._cmsTaskTray_tsmiShotBtn.Checked;
-            this._FormShotButon._FlgShowWindow = falg;
+            bool flgShow = this._cmsTaskTray_tsmiShotBtn.Checked;
+            this._FormShotButon._FlgShowWindow = flgShow;
         }
 
 
