@@ -101,9 +101,9 @@ namespace Source.MyComponent.SelectedPanel
             int height = this.Size.Height / (int)this.ItemNumY;
 
             // 要素を作成しながら、要素をすべてListに詰める
-            for (int i = 0; i < (int)this.ItemNumY; i++)
+            for (int i = 0; i < this.ItemNumY; i++)
             {
-                for (int j = 0; j < (int)this.ItemNumX; j++)
+                for (int j = 0; j < this.ItemNumX; j++)
                 {
                     cSelectedPanelItem item = new cSelectedPanelItem();
                     item.Location = new Point(j * width, i * height);
@@ -148,11 +148,11 @@ namespace Source.MyComponent.SelectedPanel
             // Create must have run with the current ItemNumX and ItemNumY, or the state array is
             // null or the wrong length. It is indexed [row, column]. For example, 3 columns by 2
             // rows yields bool[2,3] with widthLen 3 and heightLen 2.
-            var bools = (new bool[(int)this.ItemNumY, (int)this.ItemNumX], (int)this.ItemNumX, (int)this.ItemNumY);
+            var bools = (new bool[this.ItemNumY, this.ItemNumX], (int)this.ItemNumX, (int)this.ItemNumY);
             
-            for (int i = 0; i < (int)this.ItemNumY; i++)
+            for (int i = 0; i < this.ItemNumY; i++)
             {
-                for (int j = 0; j < (int)this.ItemNumX; j++)
+                for (int j = 0; j < this.ItemNumX; j++)
                 {
                     int index = i * (int)this.ItemNumX + j;
                     bools.Item1[i, j] = this._ArySelectedItemChecked[index];
